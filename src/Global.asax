@@ -1,0 +1,1 @@
+<%@ Application Inherits="DeleteUpdateItemsDb.MvcApplication" Language="C#" %>
