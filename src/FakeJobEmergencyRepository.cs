@@ -31,7 +31,7 @@ namespace DeleteUpdateItemsDb.Models
 
         new Advert { Id_Emp=1, AdvertID=2, Location="Dublin", Category = "IT", 
                Message = "Graduate position", PublicationDate = new DateTime(2014,4,26,12,55,45),
-               WorkingDate = new DateTime(2014, 7, 1), Employer = employersFakeTable.ElementAt(1)},
+               WorkingDate = new DateTime(2014, 7, 1), Employer = employersFakeTable.ElementAt(0)},
 
         new Advert { Id_Emp=1, AdvertID=3, Location="Dublin", Category = "IT", 
                Message = "Internships offered", PublicationDate = new DateTime(2014,4,22,12,55,45),
@@ -39,7 +39,7 @@ namespace DeleteUpdateItemsDb.Models
 
         new Advert { Id_Emp=1, AdvertID=4, Location="Dublin", Category = "IT", 
                Message = "Graduate position", PublicationDate = new DateTime(2014,4,20,12,55,45),
-               WorkingDate = new DateTime(2014, 5, 1), Employer = employersFakeTable.ElementAt(1),},   
+               WorkingDate = new DateTime(2014, 5, 1), Employer = employersFakeTable.ElementAt(0),},   
         
     };
         

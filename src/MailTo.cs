@@ -28,17 +28,13 @@ namespace DeleteUpdateItemsDb.Models
         ///<summary>Encodes each character as an HTML numeric entity</summary>
         public static string CharEncode(string value)
         {
-            // Encoding.Default is the system's default code page, so the output can differ between
-            // machines.
-            Encoding enc = Encoding.Default;
-
             string AccumulativeChars = "";
-            // Each character becomes "&#n;", where n is the first byte of that character in the
-            // code page. For example, "ab" becomes "&#97;&#98;". An empty string gives an empty
+            // Each character becomes "&#n;", where n is its character code. For example, "ab"
+            // becomes "&#97;&#98;". An empty string gives an empty
             // result, and a null value throws.
             for (int i = 0; i < value.Length; i++)
             {
-                AccumulativeChars = AccumulativeChars + "&#" + enc.GetBytes(new char[] { Convert.ToChar(value.Substring(i, 1)) })[0] + ";";
+                AccumulativeChars = AccumulativeChars + "&#" + (int)Convert.ToChar(value.Substring(i, 1)) + ";";
             }
 
             return AccumulativeChars;
