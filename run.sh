@@ -5,7 +5,7 @@ set -e
 cd "$(dirname "$0")"
 PACKAGES="mono-complete libmono-system-web-mvc3.0-cil mono-fastcgi-server4 nginx-light postgresql"
 dpkg -s $PACKAGES >/dev/null 2>&1 || { apt-get update; apt-get install -y $PACKAGES; }
-service postgresql start
+pg_isready -q -h 127.0.0.1 || { rm -f /var/run/postgresql/.s.PGSQL.* /var/lib/postgresql/*/main/postmaster.pid; service postgresql start; }
 su postgres -c "psql -c \"CREATE ROLE jobs LOGIN PASSWORD 'jobs'\"; createdb -O jobs jobs" 2>/dev/null || true
 PGPASSWORD=jobs psql -q -h 127.0.0.1 -U jobs jobs -f src/App_Data/schema.sql
 if [ "$1" = test ]; then exec dotnet test tests; fi
