@@ -33,7 +33,7 @@ namespace DeleteUpdateItemsDb.Models
             // result, and a null value throws.
             for (int i = 0; i < value.Length; i++)
             {
-                AccumulativeChars = AccumulativeChars + "&#" + (int)Convert.ToChar(value.Substring(i, 1)) + ";";
+                AccumulativeChars = AccumulativeChars + "&#" + (int)value[i] + ";";
             }
 
             return AccumulativeChars;
