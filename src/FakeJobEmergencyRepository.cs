@@ -58,14 +58,10 @@ namespace DeleteUpdateItemsDb.Models
         //get the Employer ID given the Employer name
         public int GetEmpId(string companyName)
         {
-            int id_company;
-            Employer empl = new Employer();
-
             // Uses the first exact, case-sensitive name match.
-            empl = employersFakeTable.FirstOrDefault(emp => emp.CompanyName == companyName);
+            Employer empl = employersFakeTable.FirstOrDefault(emp => emp.CompanyName == companyName);
             // An unknown name leaves empl null, so this line throws instead of returning an Id.
-            id_company = empl.Id_Emp;
-            return id_company;
+            return empl.Id_Emp;
         }       
      
         /// <summary>
